@@ -1,0 +1,236 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Net;
+using System.Threading;
+using System.Windows.Forms;
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+
+namespace ProxyChecker
+{
+    [global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
+    public partial class Form1 : global::System.Windows.Forms.Form
+    {
+        private string SavedProxys;
+        private Thread t_start;
+
+        private object checkproxy()
+        {
+            ProgressBar1.Value = 0;
+            ProgressBar1.Maximum = ListView1.Items.Count;
+            int lastIndex = checked(ListView1.Items.Count - 1);
+            for (int i = 0; i <= lastIndex; i = checked(i + 1))
+            {
+                // Lets the port sub-item keep its own colour. Without it, the row style overrides
+                // the sub-item, so the colour set on SubItems[1] below would not show.
+                ListView1.Items[i].UseItemStyleForSubItems = false;
+                try
+                {
+                    string host = ListView1.Items[i].SubItems[0].Text;
+                    // A port that is not an integer throws here and the row is marked red like an
+                    // unreachable proxy.
+                    int port = Conversions.ToInteger(ListView1.Items[i].SubItems[1].Text);
+                    HttpWebRequest httpWebRequest = (HttpWebRequest) WebRequest.Create("http://www.google.com");
+                    WebProxy webProxy = new WebProxy(host, port);
+                    // Timeout in milliseconds. A proxy that does not answer within 3 s throws and
+                    // counts as failed.
+                    httpWebRequest.Timeout = 3000;
+                    httpWebRequest.Proxy = webProxy;
+                    // Only a response without an exception counts as valid; the response body is
+                    // never read.
+                    httpWebRequest.GetResponse();
+                    SavedProxys = SavedProxys + "\r\n" + host + ":" + Conversions.ToString(port);
+                    // Label1 holds the running count of valid proxies, parsed back from its own
+                    // text on each hit.
+                    Label1.Text = checked(Convert.ToInt32(Label1.Text) + 1).ToString();
+                    ListView1.Items[i].BackColor = Color.GreenYellow;
+                    ListView1.Items[i].SubItems[1].BackColor = Color.GreenYellow;
+                }
+                catch (Exception ex)
+                {
+                    ProjectData.SetProjectError(ex);
+                    ListView1.Items[i].BackColor = Color.Red;
+                    ListView1.Items[i].SubItems[1].BackColor = Color.Red;
+                    ProjectData.ClearProjectError();
+                }
+                ProgressBar1.Value = checked(ProgressBar1.Value + 1);
+                // Reached on the last item, since the bar rises by one per item and Maximum is the
+                // item count.
+                if (ProgressBar1.Value == ListView1.Items.Count)
+                {
+                    Interaction.MsgBox("Checking done", MsgBoxStyle.Information, "Success");
+                    break;
+                }
+            }
+            return null;
+        }
+
+        private void Button1_Click(object sender, EventArgs e)
+        {
+            var thread = new Thread(OpenProxys);
+            thread.IsBackground = true;
+            thread.Start();
+        }
+
+        private void OpenProxys()
+        {
+            ListView1.Items.Clear();
+            int index = 0;
+            try
+            {
+                string path = Environment.CurrentDirectory + "\\Free Proxies by galtalor.txt";
+                StreamReader streamReader = new StreamReader(path);
+                while (!streamReader.EndOfStream)
+                {
+                    string line = streamReader.ReadLine();
+                    string[] parts = line.Split(':');
+                    ListView1.Items.Add(parts[0]);
+                    // index always matches the row just added, because the list was cleared first.
+                    ListView1.Items[index].SubItems.Add(parts[1]);
+                    index = checked(index + 1);
+                }
+                streamReader.Close();
+                streamReader.Dispose();
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                MessageBox.Show(ex.Message);
+                ProjectData.ClearProjectError();
+            }
+            finally
+            {
+                ListView1.OwnerDraw = false;
+                this.ListView1.View = System.Windows.Forms.View.Details;
+            }
+            // Runs after the finally block, so the loaded count is shown even when reading stopped
+            // early.
+            Label4.Text = Conversions.ToString(ListView1.Items.Count);
+        }
+
+        private void Button2_Click(object sender, EventArgs e)
+        {
+            if (ListView1.Items.Count > 0)
+            {
+                t_start.IsBackground = true;
+                t_start.Start();
+                Button4.Enabled = true;
+                Button5.Enabled = true;
+                Button6.Enabled = true;
+                return;
+            }
+            else
+            {
+                Interaction.MsgBox("No proxies loaded!", MsgBoxStyle.Critical, "Nothing found");
+                return;
+            }
+        }
+
+        public Form1()
+        {
+            Load += Form1_Load;
+            // Created once per form. A Thread can only be started once, so every Check click
+            // reuses this same instance.
+            t_start = new Thread(StartChecking);
+            InitializeComponent();
+        }
+
+        [DebuggerNonUserCode]
+        protected override void Dispose(bool disposing)
+        {
+            try
+            {
+                if (disposing && components != null)
+                {
+                    components.Dispose();
+                }
+            }
+            finally
+            {
+                base.Dispose(disposing);
+            }
+        }
+
+        [DebuggerStepThrough]
+        private void StartChecking()
+        {
+            checkproxy();
+        }
+      private void Form1_Load(Object sender, System.EventArgs e)
+      {
+          // Worker threads started by Open and Check set control properties directly, so this
+          // turns off the cross-thread check that would otherwise throw on those calls.
+          Control.CheckForIllegalCrossThreadCalls = false;
+      }
+      private void Button4_Click(Object sender, System.EventArgs e)
+      {
+          try
+          {
+              this.t_start.Abort();
+              Interaction.MsgBox("Stopped", MsgBoxStyle.Information, "Success");
+              this.ProgressBar1.Value = 0;
+          }
+          catch (Exception ex)
+          {
+              ProjectData.SetProjectError(ex);
+              Interaction.MsgBox("Stopping failed", MsgBoxStyle.Critical, "Error");
+              ProjectData.ClearProjectError();
+          }
+      }
+      
+      private void Button3_Click(Object sender, System.EventArgs e)
+      {
+          // Checks only that proxies are loaded, not that any were valid. If none were valid,
+          // SavedProxys is null and an empty file is written.
+          if (this.ListView1.Items.Count > 0)
+          {
+              File.WriteAllText(My.MyProject.Application.Info.DirectoryPath + "\\checked_proxies.txt", this.SavedProxys);
+              Interaction.MsgBox("Saved sucessfully", MsgBoxStyle.Information, "Proxies saved...");
+          }
+          else
+          {
+              Interaction.MsgBox("No proxies loaded!", MsgBoxStyle.Critical, "Nothing found");
+          }
+      }
+      
+      private void Button5_Click(Object sender, System.EventArgs e)
+      {
+          this.t_start.Suspend();
+      }
+      
+      private void Button6_Click(Object sender, System.EventArgs e)
+      {
+          this.t_start.Resume();
+      }
+      
+      private void CopyToolStripMenuItem_Click(Object sender, System.EventArgs e)
+      {
+          Clipboard.Clear();
+          string str = "";
+          ListViewItem item;
+         
+          foreach (ListViewItem item_loopVariable in this.ListView1.SelectedItems)
+          {
+              item = item_loopVariable;
+              str += item.SubItems[0].Text + ":" + item.SubItems[1].Text;
+          }
+         
+          // With nothing selected, the clipboard is left cleared rather than holding the previous
+          // text.
+          if (str.Length < 1)
+          {
+              return;
+          }
+          My.MyProject.Computer.Clipboard.SetText(str);
+      }
+      
+      private void LinkLabel1_LinkClicked(Object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+      {
+          Process.Start("http://www.galtalor.example");
+      }
+      
+    }
+    
+}
