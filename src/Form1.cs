@@ -86,9 +86,11 @@ namespace ProxyChecker
                 {
                     string line = streamReader.ReadLine();
                     string[] parts = line.Split(':');
+                    // Read before the row is added, so a line without ':' throws and adds no row.
+                    string port = parts[1];
                     ListView1.Items.Add(parts[0]);
                     // index always matches the row just added, because the list was cleared first.
-                    ListView1.Items[index].SubItems.Add(parts[1]);
+                    ListView1.Items[index].SubItems.Add(port);
                     index = checked(index + 1);
                 }
                 streamReader.Close();
