@@ -216,7 +216,7 @@ namespace ProxyChecker
           foreach (ListViewItem item_loopVariable in this.ListView1.SelectedItems)
           {
               item = item_loopVariable;
-              str += item.SubItems[0].Text + ":" + item.SubItems[1].Text;
+              str += item.SubItems[0].Text + ":" + item.SubItems[1].Text + "\r\n";
           }
          
           // With nothing selected, the clipboard is left cleared rather than holding the previous
