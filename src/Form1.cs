@@ -19,6 +19,9 @@ namespace ProxyChecker
         private object checkproxy()
         {
             ProgressBar1.Value = 0;
+            // Each run counts and saves only its own valid proxies.
+            SavedProxys = null;
+            Label1.Text = "0";
             ProgressBar1.Maximum = ListView1.Items.Count;
             int lastIndex = checked(ListView1.Items.Count - 1);
             for (int i = 0; i <= lastIndex; i = checked(i + 1))
@@ -38,9 +41,9 @@ namespace ProxyChecker
                     // counts as failed.
                     httpWebRequest.Timeout = 3000;
                     httpWebRequest.Proxy = webProxy;
-                    // Only a response without an exception counts as valid; the response body is
-                    // never read.
-                    httpWebRequest.GetResponse();
+                    // Only a response without an exception counts as valid; the response is closed
+                    // unread, which frees its connection to the proxy for the next check.
+                    httpWebRequest.GetResponse().Close();
                     SavedProxys = SavedProxys + "\r\n" + host + ":" + Conversions.ToString(port);
                     // Label1 holds the running count of valid proxies, parsed back from its own
                     // text on each hit.
@@ -116,6 +119,8 @@ namespace ProxyChecker
         {
             if (ListView1.Items.Count > 0)
             {
+                // A Thread can only be started once, so every Check click makes a new one.
+                t_start = new Thread(StartChecking);
                 t_start.IsBackground = true;
                 t_start.Start();
                 Button4.Enabled = true;
@@ -133,9 +138,6 @@ namespace ProxyChecker
         public Form1()
         {
             Load += Form1_Load;
-            // Created once per form. A Thread can only be started once, so every Check click
-            // reuses this same instance.
-            t_start = new Thread(StartChecking);
             InitializeComponent();
         }
 
