@@ -83,7 +83,7 @@ namespace ProxyChecker.Tests
             List(Answering, Closed, Answering, "127.0.0.1:port", Answering);
             Open();
             Check();
-            Assert.Equal(new[] { true, false, true, false, true }, Colours(Color.GreenYellow, Color.Red));
+            Assert.Equal(new[] { true, false, true, false, true }, Colours());
             Assert.Equal("3", form.Label1.Text);
             Assert.Equal(5, form.ProgressBar1.Value);
             Assert.True(form.Button4.Enabled && form.Button5.Enabled && form.Button6.Enabled);
@@ -96,7 +96,7 @@ namespace ProxyChecker.Tests
             Open();
             Check();
             Check();
-            Assert.Equal(new[] { true, false }, Colours(Color.GreenYellow, Color.Red));
+            Assert.Equal(new[] { true, false }, Colours());
             Assert.Equal("1", form.Label1.Text);
         }
 
@@ -119,7 +119,7 @@ namespace ProxyChecker.Tests
             Assert.Equal(0, form.ProgressBar1.Value);
             form.Button6.PerformClick();
             Assert.Equal("Success", Box());
-            Assert.Equal(new[] { false, true }, Colours(Color.GreenYellow, Color.Red));
+            Assert.Equal(new[] { false, true }, Colours());
         }
 
         [Fact]
@@ -184,13 +184,13 @@ namespace ProxyChecker.Tests
         }
 
         // For each row: true when green, false when red; fails on a row of another colour.
-        private bool[] Colours(Color green, Color red)
+        private bool[] Colours()
         {
             return form.ListView1.Items.Cast<ListViewItem>().Select(i =>
             {
-                Assert.Contains(i.BackColor, new[] { green, red });
+                Assert.Contains(i.BackColor, new[] { Color.GreenYellow, Color.Red });
                 Assert.Equal(i.BackColor, i.SubItems[1].BackColor);
-                return i.BackColor == green;
+                return i.BackColor == Color.GreenYellow;
             }).ToArray();
         }
 
