@@ -201,12 +201,30 @@ namespace ProxyChecker
       
       private void Button5_Click(Object sender, System.EventArgs e)
       {
-          this.t_start.Suspend();
+          try
+          {
+              this.t_start.Suspend();
+          }
+          catch (ThreadStateException ex)
+          {
+              // The check has already ended or been stopped: there is nothing to pause.
+              ProjectData.SetProjectError(ex);
+              ProjectData.ClearProjectError();
+          }
       }
       
       private void Button6_Click(Object sender, System.EventArgs e)
       {
-          this.t_start.Resume();
+          try
+          {
+              this.t_start.Resume();
+          }
+          catch (ThreadStateException ex)
+          {
+              // The check is not paused: it runs on, has ended or was stopped.
+              ProjectData.SetProjectError(ex);
+              ProjectData.ClearProjectError();
+          }
       }
       
       private void CopyToolStripMenuItem_Click(Object sender, System.EventArgs e)

@@ -114,12 +114,18 @@ namespace ProxyChecker.Tests
             Open();
             form.Button2.PerformClick();
             Thread.Sleep(500);
+            // Continue while running goes on.
+            form.Button6.PerformClick();
             form.Button5.PerformClick();
             Thread.Sleep(4000);
             Assert.Equal(0, form.ProgressBar1.Value);
             form.Button6.PerformClick();
             Assert.Equal("Success", Box());
             Assert.Equal(new[] { false, true }, Colours());
+            // Pause and Continue after the end do nothing.
+            Thread.Sleep(100);
+            form.Button5.PerformClick();
+            form.Button6.PerformClick();
         }
 
         [Fact]
