@@ -63,6 +63,8 @@ namespace ProxyChecker
                 // item count.
                 if (ProgressBar1.Value == ListView1.Items.Count)
                 {
+                    Button1.Enabled = true;
+                    Button2.Enabled = true;
                     Interaction.MsgBox("Checking done", MsgBoxStyle.Information, "Success");
                     break;
                 }
@@ -123,6 +125,10 @@ namespace ProxyChecker
                 t_start = new Thread(StartChecking);
                 t_start.IsBackground = true;
                 t_start.Start();
+                // Open and Check wait until this check is done or stopped, as they would change
+                // the rows and the progress bar that it reads.
+                Button1.Enabled = false;
+                Button2.Enabled = false;
                 Button4.Enabled = true;
                 Button5.Enabled = true;
                 Button6.Enabled = true;
@@ -175,6 +181,8 @@ namespace ProxyChecker
               this.t_start.Abort();
               Interaction.MsgBox("Stopped", MsgBoxStyle.Information, "Success");
               this.ProgressBar1.Value = 0;
+              this.Button1.Enabled = true;
+              this.Button2.Enabled = true;
           }
           catch (Exception ex)
           {

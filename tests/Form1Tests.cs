@@ -114,16 +114,19 @@ namespace ProxyChecker.Tests
             Open();
             form.Button2.PerformClick();
             Thread.Sleep(500);
-            // Continue while running goes on.
+            // Continue while running goes on; Open and Check wait until the check is done.
             form.Button6.PerformClick();
+            List(Closed);
+            form.Button1.PerformClick();
+            form.Button2.PerformClick();
             form.Button5.PerformClick();
             Thread.Sleep(4000);
             Assert.Equal(0, form.ProgressBar1.Value);
             form.Button6.PerformClick();
             Assert.Equal("Success", Box());
             Assert.Equal(new[] { false, true }, Colours());
-            // Pause and Continue after the end do nothing.
-            Thread.Sleep(100);
+            // Open works again; Pause and Continue after the end do nothing.
+            Open();
             form.Button5.PerformClick();
             form.Button6.PerformClick();
         }
@@ -139,6 +142,8 @@ namespace ProxyChecker.Tests
             Thread.Sleep(4000);
             Assert.Equal(0, form.ProgressBar1.Value);
             Assert.NotEqual(Color.Red, form.ListView1.Items[1].BackColor);
+            List(Answering);
+            Open();
         }
 
         [Fact]
