@@ -83,10 +83,11 @@ namespace ProxyChecker
         {
             ListView1.Items.Clear();
             int index = 0;
+            StreamReader streamReader = null;
             try
             {
                 string path = Environment.CurrentDirectory + "\\Free Proxies by galtalor.txt";
-                StreamReader streamReader = new StreamReader(path);
+                streamReader = new StreamReader(path);
                 while (!streamReader.EndOfStream)
                 {
                     string line = streamReader.ReadLine();
@@ -109,6 +110,8 @@ namespace ProxyChecker
             }
             finally
             {
+                // Also closes the file when a line without ':' ends the reading early.
+                streamReader?.Close();
                 ListView1.OwnerDraw = false;
                 this.ListView1.View = System.Windows.Forms.View.Details;
             }
