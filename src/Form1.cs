@@ -63,9 +63,9 @@ namespace ProxyChecker
                 // item count.
                 if (ProgressBar1.Value == ListView1.Items.Count)
                 {
+                    Interaction.MsgBox("Checking done", MsgBoxStyle.Information, "Success");
                     Button1.Enabled = true;
                     Button2.Enabled = true;
-                    Interaction.MsgBox("Checking done", MsgBoxStyle.Information, "Success");
                     break;
                 }
             }

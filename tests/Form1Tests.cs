@@ -71,8 +71,7 @@ namespace ProxyChecker.Tests
             Assert.Equal("", Box());
             Assert.True(Wait(() => form.Label4.Text == "1"));
             Assert.Equal(new[] { Answering }, Rows());
-            form.Button2.PerformClick();
-            Assert.Equal("Success", Box());
+            Check();
             Assert.Equal(Color.GreenYellow, form.ListView1.Items[0].BackColor);
         }
 
@@ -126,6 +125,7 @@ namespace ProxyChecker.Tests
             Assert.Equal("Success", Box());
             Assert.Equal(new[] { false, true }, Colours());
             // Open works again; Pause and Continue after the end do nothing.
+            Assert.True(Wait(() => form.Button1.Enabled));
             Open();
             form.Button5.PerformClick();
             form.Button6.PerformClick();
@@ -187,6 +187,7 @@ namespace ProxyChecker.Tests
         {
             form.Button2.PerformClick();
             Assert.Equal("Success", Box());
+            Assert.True(Wait(() => form.Button2.Enabled));
         }
 
         private string[] Rows()
