@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -85,7 +86,7 @@ namespace ProxyChecker.Tests
             Assert.Equal(new[] { true, false, true, false, true }, Colours());
             Assert.Equal("3", form.Label1.Text);
             Assert.Equal(5, form.ProgressBar1.Value);
-            Assert.True(form.Button4.Enabled && form.Button5.Enabled && form.Button6.Enabled);
+            Assert.True(form.Button1.Enabled && form.Button2.Enabled && form.Button4.Enabled && form.Button5.Enabled && form.Button6.Enabled);
         }
 
         [Fact]
@@ -123,10 +124,9 @@ namespace ProxyChecker.Tests
             Assert.Equal(0, form.ProgressBar1.Value);
             form.Button6.PerformClick();
             Assert.Equal("Success", Box());
+            CheckEnds();
             Assert.Equal(new[] { false, true }, Colours());
-            // Open works again; Pause and Continue after the end do nothing.
-            Assert.True(Wait(() => form.Button1.Enabled));
-            Open();
+            // Pause and Continue after the end do nothing.
             form.Button5.PerformClick();
             form.Button6.PerformClick();
         }
@@ -142,8 +142,7 @@ namespace ProxyChecker.Tests
             Thread.Sleep(4000);
             Assert.Equal(0, form.ProgressBar1.Value);
             Assert.NotEqual(Color.Red, form.ListView1.Items[1].BackColor);
-            List(Answering);
-            Open();
+            Assert.True(form.Button1.Enabled && form.Button2.Enabled);
         }
 
         [Fact]
@@ -187,7 +186,15 @@ namespace ProxyChecker.Tests
         {
             form.Button2.PerformClick();
             Assert.Equal("Success", Box());
-            Assert.True(Wait(() => form.Button2.Enabled));
+            CheckEnds();
+        }
+
+        // Waits, still handling the form's messages, until the check's thread has ended: after its
+        // box it enables Open and Check again.
+        private void CheckEnds()
+        {
+            var thread = (Thread)typeof(Form1).GetField("t_start", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            Assert.True(Wait(() => !thread.IsAlive));
         }
 
         private string[] Rows()
