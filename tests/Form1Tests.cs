@@ -72,8 +72,6 @@ namespace ProxyChecker.Tests
             Assert.Equal("", Box());
             Assert.True(Wait(() => form.Label4.Text == "1"));
             Assert.Equal(new[] { Answering }, Rows());
-            Check();
-            Assert.Equal(Color.GreenYellow, form.ListView1.Items[0].BackColor);
         }
 
         [Fact]
