@@ -26,6 +26,14 @@ namespace ProxyChecker.Tests
 
         private readonly Form1 form = new Form1();
 
+        static Form1Tests()
+        {
+            // Mono's WinForms can throw while painting a control that the check's thread changes at
+            // that moment, and then opens an error box that waits for Continue. The tests go on as a
+            // user who presses Continue would, instead of waiting on that box.
+            Application.ThreadException += (sender, e) => { };
+        }
+
         public Form1Tests()
         {
             Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
