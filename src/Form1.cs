@@ -242,11 +242,9 @@ namespace ProxyChecker
       {
           Clipboard.Clear();
           string str = "";
-          ListViewItem item;
          
-          foreach (ListViewItem item_loopVariable in this.ListView1.SelectedItems)
+          foreach (ListViewItem item in this.ListView1.SelectedItems)
           {
-              item = item_loopVariable;
               str += item.SubItems[0].Text + ":" + item.SubItems[1].Text + "\r\n";
           }
          
