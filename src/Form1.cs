@@ -16,7 +16,7 @@ namespace ProxyChecker
         private string SavedProxys;
         private Thread t_start;
 
-        private object checkproxy()
+        private void checkproxy()
         {
             ProgressBar1.Value = 0;
             // Each run counts and saves only its own valid proxies.
@@ -69,7 +69,6 @@ namespace ProxyChecker
                     break;
                 }
             }
-            return null;
         }
 
         private void Button1_Click(object sender, EventArgs e)
