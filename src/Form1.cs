@@ -134,12 +134,10 @@ namespace ProxyChecker
                 Button4.Enabled = true;
                 Button5.Enabled = true;
                 Button6.Enabled = true;
-                return;
             }
             else
             {
                 Interaction.MsgBox("No proxies loaded!", MsgBoxStyle.Critical, "Nothing found");
-                return;
             }
         }
 
