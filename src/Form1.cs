@@ -98,8 +98,6 @@ namespace ProxyChecker
                     ListView1.Items[index].SubItems.Add(port);
                     index = checked(index + 1);
                 }
-                streamReader.Close();
-                streamReader.Dispose();
             }
             catch (Exception ex)
             {
@@ -109,7 +107,7 @@ namespace ProxyChecker
             }
             finally
             {
-                // Also closes the file when a line without ':' ends the reading early.
+                // Closes the file, also when a line without ':' ends the reading early.
                 streamReader?.Close();
                 ListView1.OwnerDraw = false;
                 this.ListView1.View = System.Windows.Forms.View.Details;
